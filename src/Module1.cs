@@ -31,7 +31,7 @@ namespace ADV_Console
             if (Operators.CompareString(convert.ToUpper(), "L", false) == 0)
             {
                 Console.WriteLine("Please enter how many FT you'd like to convert into inches: ");
-                double FT = Conversions.ToDouble(Console.ReadLine());
+                double FT = ReadNumber();
                 double inches = FT * 12;
                 Console.WriteLine(FT.ToString() + " has " + inches.ToString() + " inches.");
                 Console.WriteLine();
@@ -41,7 +41,7 @@ namespace ADV_Console
             {
                 var temperature = default(string);
                 Console.WriteLine("How hot is currently outside?:");
-                double fahrenheit = Conversions.ToDouble(Console.ReadLine());
+                double fahrenheit = ReadNumber();
                 // Computes (F - 32) * 5 / 9, so 98.6 gives 37.00 and 32 gives 0.
                 double celsius = ((fahrenheit - 32) * 5) / 9;
 
@@ -65,7 +65,7 @@ namespace ADV_Console
             else if (Operators.CompareString(convert.ToUpper(), "W", false) == 0)
             {
                 Console.WriteLine("How much are we weighting?:");
-                double pounds = Conversions.ToDouble(Console.ReadLine());
+                double pounds = ReadNumber();
                 // The factor 0.4545... is 1/2.2, so 10 pounds gives 4.55 kilos.
                 double kilos = pounds * 0.45454545454545453;
                 Console.WriteLine(pounds.ToString() + " is " + kilos.ToString("N2") + " kilos!");
@@ -87,6 +87,18 @@ namespace ADV_Console
             // after a later "N" answer.
             Console.ReadKey();
 
+        }
+
+        // Asks again until the answer is a number; at the end of input it gives 0.
+        private static double ReadNumber()
+        {
+            var answer = Console.ReadLine();
+            while (answer != null && !Information.IsNumeric(answer))
+            {
+                Console.WriteLine("Please enter a number: ");
+                answer = Console.ReadLine();
+            }
+            return Conversions.ToDouble(answer);
         }
     }
 }

@@ -28,6 +28,9 @@ namespace ADV_Console.Tests
         public void LengthConvertsFeetToInches()
         {
             Assert.Contains("3 has 36 inches.", Run("L", "3", "N"));
+            string retried = Run("L", "", "three", "3", "N");
+            Assert.Equal(2, retried.Split("Please enter a number:").Length - 1);
+            Assert.Contains("3 has 36 inches.", retried);
         }
 
         [Theory]
