@@ -38,7 +38,7 @@ namespace ADV_Console
 
             else if (Operators.CompareString(convert.ToUpper(), "T", false) == 0)
             {
-                var temperature = default(string);
+                string temperature;
                 Console.WriteLine("How hot is currently outside?:");
                 double fahrenheit = ReadNumber();
                 // Computes (F - 32) * 5 / 9, so 98.6 gives 37.00 and 32 gives 0.
